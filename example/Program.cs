@@ -1,4 +1,4 @@
-// The start: plays the engine's part for the scripts, one typed line a frame.
+// The start: plays the engine, one typed line a frame.
 using System;
 using GoogleMobileAds.Api;
 using UnityEngine;
@@ -21,7 +21,6 @@ public static class Program {
 	public static void Load (string scene) {
 		Application.levelToLoad = null;
 		menu = null;
-		igra = null;
 		if (scene == "StartMenu") {
 			menu = new GameObject ().GetComponent<StartMenuKontroler> ();
 			menu.SteviloIger = new Text { text = "5" };

@@ -110,10 +110,12 @@ public class KontrolerIgre : MonoBehaviour {
 	}
 	public void home()
 	{
+		interstitial.Destroy ();
 		Application.LoadLevel("StartMenu");
 	}
 	private void RequestInterstitial(){
 		string interstitailAdUnity = "YOUR_AD_UNIT_ID";
+		if (interstitial != null) interstitial.Destroy ();
 		// Initialize the InterstitialAd.
 		interstitial = new InterstitialAd(interstitailAdUnity);
 

@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine: only what the scripts and the host call. No clock, drawing
-// or physics: coroutines and delays end at once; a missing component is added on first use.
+// Stand-in for the Unity engine: no clock, drawing or physics; coroutines end at once.
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;

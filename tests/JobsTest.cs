@@ -3,7 +3,6 @@ using UnityEngine;
 using Xunit;
 
 public class JobsTest {
-	// Starts at the menu; returns what the last frame showed.
 	static string Play (params string[] lines) {
 		Program.Load ("StartMenu");
 		string seen = null;
@@ -44,12 +43,14 @@ public class JobsTest {
 
 	[Fact]
 	public void RestartAndHome () {
-		int shown = InterstitialAd.shown;
+		int shown = InterstitialAd.shown, live = InterstitialAd.live;
 		Assert.StartsWith ("SCORE 0 | SCORE 0 | paddles 0 0 | ball 0.3 -4.5 | win 0 | buttons False",
 			Play ("score 1", "play", "goal1", "restart"));
 		// Only a newly requested ad can show at the next win.
 		Program.Frame ("goal1");
 		Assert.Equal (shown + 2, InterstitialAd.shown);
 		Assert.Equal ("win score 5, stored 5", Play ("score 1", "play", "goal1", "home"));
+		// Only the first game's last ad is left undestroyed.
+		Assert.Equal (live + 1, InterstitialAd.live);
 	}
 }
