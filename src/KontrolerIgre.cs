@@ -114,10 +114,10 @@ public class KontrolerIgre : MonoBehaviour {
 		Application.LoadLevel("StartMenu");
 	}
 	private void RequestInterstitial(){
-		string interstitailAdUnity = "YOUR_AD_UNIT_ID";
+		string adUnitId = "YOUR_AD_UNIT_ID";
 		if (interstitial != null) interstitial.Destroy ();
 		// Initialize the InterstitialAd.
-		interstitial = new InterstitialAd(interstitailAdUnity);
+		interstitial = new InterstitialAd(adUnitId);
 
 		// Create an empty ad request.
 		AdRequest request = new AdRequest.Builder().Build();
