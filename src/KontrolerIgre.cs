@@ -27,7 +27,7 @@ public class KontrolerIgre : MonoBehaviour {
 			for (int i = 0; i < Input.touchCount; i++)
 			{
 				fingerPos = Input.GetTouch(i).position;
-				fingerPos = (Camera.main.ScreenToWorldPoint(fingerPos));
+				fingerPos = Camera.main.ScreenToWorldPoint(fingerPos);
 				// Touches above world y 0 steer player one, below steer player two; y exactly 0
 				// steers neither.
 				if (fingerPos.y > 0) {
@@ -53,7 +53,7 @@ public class KontrolerIgre : MonoBehaviour {
 			Ig2WinText.SetActive (true);
 			KonecIgre ();
 		} else {
-			thisproj = Instantiate (zoga, new Vector3(0,0,0), Quaternion.identity) as GameObject;
+			thisproj = Instantiate (zoga, new Vector3(0,0,0), Quaternion.identity);
 			StartCoroutine (Pocakaj ());
 		}
 
